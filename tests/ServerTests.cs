@@ -60,6 +60,7 @@ namespace Tests
         [InlineData("water", FindLocation.AtStart, false, WordPart.None, -1, "G1.1.1.2 G1.2.1.1")]
         [InlineData("water", FindLocation.AtMiddle, false, WordPart.None, -1, "G1.2.1.2 R1.1.1.2 R1.1.2.1")]
         [InlineData("water.", FindLocation.AtEnd, false, WordPart.None, -1, "G1.2.1.2")]
+        [InlineData("water.", FindLocation.AtMiddle, false, WordPart.None, -1, "")]
         [InlineData("Water", FindLocation.Anywhere, true, WordPart.None, -1, "G1.1.1.2 G1.2.1.1")]
         [InlineData("water", FindLocation.Anywhere, true, WordPart.None, -1, "G1.2.1.2 R1.1.1.2 R1.1.2.1")]
         [InlineData("water", FindLocation.Anywhere, false, WordPart.Whole, -1, "G1.1.1.2 G1.2.1.2 R1.1.1.2 R1.1.2.1")]
