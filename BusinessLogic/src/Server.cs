@@ -76,12 +76,13 @@ namespace BusinessLogic
         private static bool Matches(string content, string text, FindType findType, FindLocation findLocation, bool caseSensitive, WordPart wordPart, int minimalRepetitions, double minimalSimilarity)
         {
             string[] words = text.ToLowerInvariant().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+            string lowerContent = content.ToLowerInvariant();
             switch (findType)
             {
                 case FindType.Approximity:
-                    return Array.TrueForAll(words, word => content.ToLowerInvariant().Contains(word));
+                    return Array.TrueForAll(words, word => lowerContent.Contains(word));
                 case FindType.Similarity:
-                    MatchCollection contentWords = Regex.Matches(content.ToLowerInvariant(), @"[\p{L}\p{N}]+");
+                    MatchCollection contentWords = Regex.Matches(lowerContent, @"[\p{L}\p{N}]+");
                     return Array.TrueForAll(words, word =>
                     {
                         foreach (Match contentWord in contentWords)
