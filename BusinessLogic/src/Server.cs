@@ -75,26 +75,26 @@ namespace BusinessLogic
 
         private static bool Matches(string content, string text, FindType findType, FindLocation findLocation, bool caseSensitive, WordPart wordPart, int minimalRepetitions, double minimalSimilarity)
         {
+            if (findType == FindType.Exact)
+            {
+                int count = CountOccurrences(content, text, findLocation, caseSensitive, wordPart);
+                return count > 0 && (minimalRepetitions == -1 || count >= minimalRepetitions);
+            }
             string[] words = text.ToLowerInvariant().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
             string lowerContent = content.ToLowerInvariant();
-            switch (findType)
+            if (findType == FindType.Approximity)
             {
-                case FindType.Approximity:
-                    return Array.TrueForAll(words, word => lowerContent.Contains(word));
-                case FindType.Similarity:
-                    MatchCollection contentWords = Regex.Matches(lowerContent, @"[\p{L}\p{N}]+");
-                    return Array.TrueForAll(words, word =>
-                    {
-                        foreach (Match contentWord in contentWords)
-                        {
-                            if (Similarity(word, contentWord.Value) >= minimalSimilarity) return true;
-                        }
-                        return false;
-                    });
-                default:
-                    int count = CountOccurrences(content, text, findLocation, caseSensitive, wordPart);
-                    return count > 0 && (minimalRepetitions == -1 || count >= minimalRepetitions);
+                return Array.TrueForAll(words, word => lowerContent.Contains(word));
             }
+            MatchCollection contentWords = Regex.Matches(lowerContent, @"[\p{L}\p{N}]+");
+            return Array.TrueForAll(words, word =>
+            {
+                foreach (Match contentWord in contentWords)
+                {
+                    if (Similarity(word, contentWord.Value) >= minimalSimilarity) return true;
+                }
+                return false;
+            });
         }
 
         // occurrences of text in content that fit the placement and the word part
