@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
 using DataAccess;
 using Model;
 using Xunit;
@@ -34,6 +36,24 @@ namespace Tests
             Assert.Same(rain, river.Parts[0].Chapters[0].Sections[0].Paragraphs[0].Links[0].Target);
             Assert.Null(river.Parts[1].Links[0].Target);    // no such section
             Assert.Equal("Written over three summers beside the same river.", river.Footnotes[0].Text);
+        }
+
+        [Fact]
+        public void InitializeLoadsTheBooksOfSubdirectoriesUnderTheirPath()
+        {
+            Directory.CreateDirectory(Path.Combine("Books", "Extra"));
+            File.Copy(Path.Combine("Books", "GardenNotes.xml"), Path.Combine("Books", "Extra", "GardenNotes.xml"));
+            try
+            {
+                Reinitialize();
+                Assert.Equal(3, Data.Books.Count);
+                Assert.Equal("Garden Notes", Data.Library[Path.Combine("Extra", "GardenNotes")].Title);
+            }
+            finally
+            {
+                Directory.Delete(Path.Combine("Books", "Extra"), true);
+                Reinitialize();
+            }
         }
 
         [Theory]
@@ -75,6 +95,31 @@ namespace Tests
         }
 
         [Fact]
+        public void SaveBookThenLoadBookKeepsEmptyPartsEmptyTextsAndAFirstParagraphWithoutPage()
+        {
+            File.WriteAllText(Path.Combine("Books", "Sketch.xml"), "<Book title='Sketch' author='A' publisher='P' publication_date='2020-01-01' volume='1' edition='First' isbn='1'>\n"
+                + "<Part title='Beds'><Chapter title='Digging'><Section title='Spring'>\n<Paragraph>Turn the soil.</Paragraph>\n"
+                + "<Paragraph page='2'>Rake it level.<Link>GardenNotes</Link></Paragraph>\n</Section></Chapter></Part>\n"
+                + "<Part title='Empty' />\n<Link>RiverJournal</Link>\n<Footnote>A sketch.</Footnote>\n</Book>");
+            Data.LoadBook("Sketch");
+            Book sketch = Data.Library["Sketch"];
+            try
+            {
+                Assert.Equal("RiverJournal", Assert.Single(sketch.Links).TargetAddress);     // not on the empty part
+                Assert.Null(sketch.Parts[0].Chapters[0].Sections[0].Paragraphs[0].Page);
+                sketch.Parts[0].Chapters[0].Sections[0].Paragraphs[1].Text = "";
+                Data.SaveBook(sketch);
+                Data.LoadBook("Sketch");
+                Assert.Equal(Describe(sketch), Describe(Data.Library["Sketch"]));
+            }
+            finally
+            {
+                Data.UnloadBook(Data.Library["Sketch"]);
+                File.Delete(Path.Combine("Books", "Sketch.xml"));
+            }
+        }
+
+        [Fact]
         public void LoadSaveAndUnloadRefuseMissingFilesUndefinedBooksAndEmptyNames()
         {
             Assert.Equal("Unable to load: Orchard", Assert.Throws<Exception>(() => Data.LoadBook("Orchard")).Message);
@@ -82,14 +127,31 @@ namespace Tests
             Assert.Contains("Invalid filename", Assert.Throws<Exception>(() => Data.SaveBookAs(Data.Library["GardenNotes"], "")).Message);
             Assert.Contains("Undefined book", Assert.Throws<Exception>(() => Data.SaveBookAs(null, "Orchard")).Message);
             Assert.Contains("Undefined book", Assert.Throws<Exception>(() => Data.UnloadBook(null)).Message);
+            // a Book element without its seven attributes
+            File.WriteAllText(Path.Combine("Books", "Loose.xml"), "<Book title='Loose'><Part title='One' /></Book>");
+            try
+            {
+                Assert.Equal("Unable to load: Loose", Assert.Throws<Exception>(() => Data.LoadBook("Loose")).Message);
+            }
+            finally
+            {
+                File.Delete(Path.Combine("Books", "Loose.xml"));
+            }
             Assert.Equal(2, Data.Books.Count);
+        }
+
+        // Data loads every book once: this loads them again from the files
+        private static void Reinitialize()
+        {
+            typeof(Data).GetField("s_initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            Data.Initialize();
         }
 
         // each element's Id, title, text, page, link addresses and footnotes, in tree order
         private static string Describe(Element element)
         {
             Paragraph paragraph = element as Paragraph;
-            string text = element.Id + "|" + element.Title + "|" + (paragraph == null ? "" : paragraph.Text + "|" + paragraph.Page.Number) + "|"
+            string text = element.Id + "|" + element.Title + "|" + (paragraph == null ? "" : paragraph.Text + "|" + (paragraph.Page == null ? 0 : paragraph.Page.Number)) + "|"
                 + string.Join(",", element.Links.ConvertAll(link => link.TargetAddress)) + "|"
                 + string.Join(",", element.Footnotes.ConvertAll(footnote => footnote.Text)) + "\n";
             foreach (Element child in element.Children)

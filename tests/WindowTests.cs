@@ -34,8 +34,8 @@ namespace Tests
                 Assert.Equal("Garden Notes\r\nSoil\r\nPlants\r\n", content.Content);
                 Assert.Equal("Footnotes (1)", footnotes.TabText);
                 Assert.Equal("1. Notes kept over ten seasons in a small walled garden.\r\n\r\n", footnotes.Content);
-                // two links, one of them pointing nowhere
-                Assert.Equal("Links (2)", browse.PublicLinksTreeListView.Columns[0].Text);
+                // two links, one of them pointing nowhere, which is neither listed nor counted
+                Assert.Equal("Links (1)", browse.PublicLinksTreeListView.Columns[0].Text);
                 Assert.Equal(new[] { "River Journal" }, Gui.Rows(browse.PublicLinksTreeListView));
             }
         }

@@ -131,24 +131,24 @@ namespace DataAccess
                     // from elsewhere.
                     reader.XmlResolver = null;
                     int nestingLayer = -1;
-                    while (reader.Read())
+                    bool readAgain = false;     // the current node is still to be handled
+                    while (readAgain || reader.Read())
                     {
+                        readAgain = false;
                         switch (reader.NodeType)
                         {
                             case XmlNodeType.Element:
                                 // Depth counter for the element just opened: the Book element
                                 // becomes 0, Part 1, Chapter 2, Section 3, Paragraph 4, and a Link
-                                // or Footnote inside a Paragraph 5. The EndElement case undoes it,
-                                // so self-closing elements (which raise no EndElement) would leave
-                                // the count one too high.
-                                nestingLayer++;
+                                // or Footnote inside a Paragraph 5. The EndElement case undoes it;
+                                // a self-closing element raises no EndElement, so it is not counted.
+                                if (!reader.IsEmptyElement) nestingLayer++;
                                 switch (reader.Name)
                                 {
                                     case "Book":
                                         // A Book element with fewer than seven attributes is
                                         // skipped, leaving book null; later Part elements are then
-                                        // skipped too and null is stored in the library for this
-                                        // filename.
+                                        // skipped too and the file is refused below.
                                         if (reader.AttributeCount < 7) break;
                                         book = new Book();
                                         if (book != null)
@@ -227,9 +227,15 @@ namespace DataAccess
                                         }
                                         // Steps onto the paragraph's text node. This consumes the
                                         // Text node in this loop, so the outer loop next sees the
-                                        // following Link, Footnote or EndElement; a paragraph
-                                        // without leading text throws here.
+                                        // following Link, Footnote or EndElement; in a paragraph
+                                        // without text that node comes at once and is read again.
+                                        if (reader.IsEmptyElement) break;
                                         reader.Read();
+                                        if (reader.NodeType == XmlNodeType.Element || reader.NodeType == XmlNodeType.EndElement)
+                                        {
+                                            readAgain = true;
+                                            break;
+                                        }
                                         if (reader.NodeType != XmlNodeType.Text) 
                                             throw new Exception("Invalid HyperBook: Paragraph text is exprected.");
                                         string paragraphText = reader.Value;
@@ -348,6 +354,7 @@ namespace DataAccess
                                 break;
                         }
                     }
+                    if (book == null) throw new Exception("Invalid HyperBook: Book is expected.");
                     // Reloading a filename replaces the previous entry instead of failing on a
                     // duplicate key.
                     if (s_library.ContainsKey(filename)) s_library.Remove(filename);
@@ -404,10 +411,9 @@ namespace DataAccess
             foreach (string file in files)
             {
                 path = file;
-                // The library key is the file name without extension, so files with the same name
-                // in different subdirectories overwrite each other, and LoadBook looks only in the
-                // top directory.
-                filename = Path.GetFileNameWithoutExtension(path);
+                // The library key is the file's path below the book directory without extension,
+                // such as "GardenNotes" or "Extra/Orchard", which LoadBook opens again.
+                filename = Path.ChangeExtension(path.Substring(s_directory.Length + 1), null);
                 try
                 {
                     LoadBook(filename);
@@ -570,12 +576,11 @@ namespace DataAccess
                                 foreach (Paragraph paragraph in section.Paragraphs)
                                 {
                                     writer.WriteStartElement("Paragraph");
-                                    // Every paragraph is written with a page attribute, so a
-                                    // paragraph whose Page is null makes this throw and the save
-                                    // fails.
-                                    writer.WriteAttributeString("page", paragraph.Page.Number.ToString());
+                                    // A paragraph whose Page is null is written without a page
+                                    // attribute, as LoadBook reads it.
+                                    if (paragraph.Page != null) writer.WriteAttributeString("page", paragraph.Page.Number.ToString());
                                     // Paragraph text is written before its Links and Footnotes
-                                    // because LoadBook expects a text node immediately after the
+                                    // because LoadBook reads the text only immediately after the
                                     // Paragraph start tag.
                                     writer.WriteString(paragraph.Text);
                                     SaveLinksAndFootnotes(writer, paragraph);

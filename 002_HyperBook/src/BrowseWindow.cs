@@ -251,7 +251,7 @@ namespace HyperBook {
                 if (link.Target != null)
                     LinksTreeListView.AddObject(link.Target);
             // Update column text count
-            LinksTreeListView.Columns[0].Text = "Links" + (item.Links.Count > 0 ? " (" + item.Links.Count + ")" : "");
+            LinksTreeListView.Columns[0].Text = "Links" + (LinksTreeListView.Items.Count > 0 ? " (" + LinksTreeListView.Items.Count + ")" : "");
         }
         #endregion
 
