@@ -406,14 +406,12 @@ namespace DataAccess
             }
             // locate, open, and read all the *.xml files in the book directory
             string[] files = Directory.GetFiles(s_directory + "/", "*.xml", SearchOption.AllDirectories);
-            string path = "";
             string filename = "";
             foreach (string file in files)
             {
-                path = file;
                 // The library key is the file's path below the book directory without extension,
                 // such as "GardenNotes" or "Extra/Orchard", which LoadBook opens again.
-                filename = Path.ChangeExtension(path.Substring(s_directory.Length + 1), null);
+                filename = Path.ChangeExtension(file.Substring(s_directory.Length + 1), null);
                 try
                 {
                     LoadBook(filename);

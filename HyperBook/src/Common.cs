@@ -59,17 +59,16 @@ namespace HyperBook
 
         internal static void DisplayItemFootnote(DocumentWindow document, Element item)
         {
-            Element element = item;
             document.Font = new Font("Arial", 9, FontStyle.Regular);
             document.Content = "";
             // Footnotes are numbered from 1 by list position, e.g. three notes give "1. ", "2. ",
             // "3. ", each followed by a blank line.
-            for (int k = 0; k < element.Footnotes.Count; k++)
+            for (int k = 0; k < item.Footnotes.Count; k++)
             {
-                document.Content += (k + 1).ToString() + ". " + element.Footnotes[k].Text + "\r\n\r\n";
+                document.Content += (k + 1).ToString() + ". " + item.Footnotes[k].Text + "\r\n\r\n";
             }
             // With no footnotes the tab reads just "Footnotes", otherwise e.g. "Footnotes (3)".
-            document.TabText = "Footnotes" + (element.Footnotes.Count > 0 ? " (" + element.Footnotes.Count + ")" : "");
+            document.TabText = "Footnotes" + (item.Footnotes.Count > 0 ? " (" + item.Footnotes.Count + ")" : "");
         }
 
 
@@ -104,13 +103,9 @@ namespace HyperBook
             }
             // Collapse first so only the path to the chosen item stays open.
             listview.CollapseAll();
-            using (List<object>.Enumerator enumerator = list.GetEnumerator())
+            foreach (object node in list)
             {
-                while (enumerator.MoveNext())
-                {
-                    object current = enumerator.Current;
-                    listview.Expand(current);
-                }
+                listview.Expand(node);
             }
             listview.SelectedObject = item;
         }
