@@ -263,9 +263,9 @@ namespace HyperBook {
         // 4) Optionally load the element footnote into FootnoteDisplayWindow
 
         private void LinksTreeListView_ItemActivate(object sender, EventArgs e) {
-            TreeListView BrowseBookView = sender as TreeListView;
-            if (BrowseBookView != null) {
-                object selectedObject = BrowseBookView.SelectedObject;
+            TreeListView BrowseLinkView = sender as TreeListView;
+            if (BrowseLinkView != null) {
+                object selectedObject = BrowseLinkView.SelectedObject;
                 if (selectedObject != null)
                     Common.GotoAndSelectItem(Common.BrowseWindow.PublicBooksTreeListView, selectedObject);
             }
@@ -279,8 +279,8 @@ namespace HyperBook {
                 DocumentWindow bookDocumentWindow = DockPanel.DocumentsToArray()[0] as DocumentWindow;
                 DocumentWindow footnoteDocumentWindow = DockPanel.DocumentsToArray()[1] as DocumentWindow;
                 if (bookDocumentWindow != null) {
-                    TreeListView BrowseBookView = sender as TreeListView;
-                    ArrayList objs = new ArrayList(BrowseBookView.SelectedObjects);
+                    TreeListView BrowseLinkView = sender as TreeListView;
+                    ArrayList objs = new ArrayList(BrowseLinkView.SelectedObjects);
                     foreach (object item in objs) {
                         Element element = item as Element;
                         if (element != null) {
